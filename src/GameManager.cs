@@ -470,7 +470,7 @@ public class GameManager : MonoBehaviour {
         // Invincibility windows are 51–89 and 151–189 stars, each up to 10 s. The timer resets
         // only in a saucer window, so the second window gets a fresh 10 s only after passing
         // 91–119.
-        if ((estrelas > 50 && estrelas < 90 && tempoInvencivel < 10) || (estrelas > 150 && estrelas < 190 && tempoInvencivel < 10))
+        else if ((estrelas > 50 && estrelas < 90 && tempoInvencivel < 10) || (estrelas > 150 && estrelas < 190 && tempoInvencivel < 10))
         {
             invencivel = true;
             tempoDisco = 0;

@@ -149,8 +149,6 @@ public class MenuPrincipal : MonoBehaviour
 			fonteGrande.fontSize = 35;
 			//score atual
 			scoreAtualHUD = scoreAtual.ToString ();
-			// In this band the current score star moves left as digits grow, unlike the other
-			// bands.
 			GUI.Label (new Rect (Screen.width - 470, Screen.height - ((Screen.height/100)*24), 100, 100), "PLACAR ATUAL: " + scoreAtual, fonteGrande);
 			
 			if (scoreAtual<10)
@@ -158,11 +156,11 @@ public class MenuPrincipal : MonoBehaviour
 				           ((Screen.height/100)*26), 50, 50), estrela);
 			
 			if (scoreAtual>=10 && scoreAtual<100)
-				GUI.Label(new Rect(Screen.width - 180, Screen.height - 
+				GUI.Label(new Rect(Screen.width - 150, Screen.height - 
 				           ((Screen.height/100)*26), 50, 50), estrela);
 			
 			if (scoreAtual>=100)
-				GUI.Label(new Rect(Screen.width - 185, Screen.height - 
+				GUI.Label(new Rect(Screen.width - 145, Screen.height - 
 				           ((Screen.height/100)*26), 50, 50), estrela);
 			
 			//high score

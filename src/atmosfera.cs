@@ -32,7 +32,7 @@ public class Atmosfera : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 	
-		tempoAtivo = tempoAtivo * Time.deltaTime;
+		tempoAtivo = tempoAtivo + Time.deltaTime;
 		if(tempoAtivo > 3){
 		
 		ativo = false;
