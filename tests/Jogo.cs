@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using UnityEngine;
@@ -12,6 +13,7 @@ public abstract class Jogo : IDisposable
 {
 	readonly StringWriter saida = new StringWriter();
 	readonly TextWriter console = Console.Out;
+	List<GameObject> cena;
 
 	protected Jogo()
 	{
@@ -25,13 +27,20 @@ public abstract class Jogo : IDisposable
 	protected string Saida { get { return saida.ToString(); } }
 
 	// The game scene for a player with that best score, without the named objects of the scene.
-	protected static GameManager Universo(int recorde, params string[] sem)
+	protected GameManager Universo(int recorde, params string[] sem)
 	{
 		PlayerPrefs.SetInt("High Score", recorde);
 		EngineLoop.LoadScene("Universo");
+		cena = EngineLoop.objects.ToList();
 		foreach (string nome in sem) EngineLoop.objects.Remove(GameObject.Find(nome));
 		EngineLoop.Frame();
 		return GameObject.Find("personagem_costas").GetComponent<GameManager>();
+	}
+
+	// A prefab that a spawner of the scene holds, removed or not.
+	protected GameObject Prefab<T>(Func<T, GameObject> campo) where T : Component
+	{
+		return campo(cena.Select(o => o.GetComponent<T>()).First(c => c != null));
 	}
 
 	protected static Transform Nave { get { return GameObject.Find("personagem_costas").transform; } }
