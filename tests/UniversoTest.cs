@@ -104,6 +104,7 @@ public class UniversoTest : Jogo
 	[Fact]
 	public void PlanetasLongeDoCentroGiramESeDesfazem()
 	{
+		UnityEngine.Random.InitState(6); // its draws fall on the centre too
 		Universo(0, "Criar Estrela", "Criar Meteoros");
 		GameObject[] planetas = EngineLoop.objects.Where(o => o.GetComponent<Planeta>() || o.GetComponent<Asteroide>()).ToArray();
 		Assert.InRange(planetas.Length, 10, 50);
@@ -220,9 +221,9 @@ public class UniversoTest : Jogo
 		EngineLoop.Wait(1);
 		Assert.True(Nave.position.x > 2);
 		EngineLoop.Wait(2.5f);
-		Vector3 solta = Nave.position;
+		Nave.position = new Vector3(4, 4, 0);
 		EngineLoop.Wait(1);
-		Assert.Equal(solta, Nave.position);
+		Assert.Equal(new Vector3(4, 4, 0), Nave.position);
 	}
 
 	[Fact]
