@@ -4,6 +4,9 @@ using Xunit;
 
 public class UniversoTest : Jogo
 {
+	// Without the spawners of planets, stars and meteors: the ship stays where it is put.
+	static readonly string[] SoANave = { "Criar Planetas", "Criar Estrela", "Criar Meteoros" };
+
 	[Fact]
 	public void NaveSoSeMoveDepoisDoTutorialEDaAVoltaNaBorda()
 	{
@@ -83,7 +86,7 @@ public class UniversoTest : Jogo
 	[Fact]
 	public void AsteroideDerivaGiraETiraVidas()
 	{
-		GameManager gm = Universo(0, "Criar Planetas", "Criar Estrela", "Criar Meteoros");
+		GameManager gm = Universo(0, SoANave);
 		GameObject asteroide = Prefab<CriarPlanetas>(c => c.asteroid);
 		Transform longe = Copia(asteroide, new Vector3(20, 20, 0)).transform;
 		EngineLoop.Wait(1);
@@ -121,7 +124,7 @@ public class UniversoTest : Jogo
 	[Fact]
 	public void VidaExtraApareceAos60Segundos()
 	{
-		GameManager gm = Universo(0, "Criar Planetas", "Criar Estrela", "Criar Meteoros");
+		GameManager gm = Universo(0, SoANave);
 		EngineLoop.Wait(59.9f);
 		Assert.Equal(0, Quantos("Vida(Clone)"));
 		EngineLoop.Wait(0.2f);
@@ -135,7 +138,7 @@ public class UniversoTest : Jogo
 	[Fact]
 	public void PassaroSobeEDeixaUmaBarreira()
 	{
-		GameManager gm = Universo(6, "Criar Planetas", "Criar Estrela", "Criar Meteoros");
+		GameManager gm = Universo(6, SoANave);
 		gm.estrelas = 20;
 		EngineLoop.Wait(0.3f);
 		Transform passaro = GameObject.Find("Passaro(Clone)").transform;
@@ -156,7 +159,7 @@ public class UniversoTest : Jogo
 	[Fact]
 	public void TremeVivePelaMusica3()
 	{
-		GameManager gm = Universo(6, "Criar Planetas", "Criar Estrela", "Criar Meteoros");
+		GameManager gm = Universo(6, SoANave);
 		gm.estrelas = 20;
 		EngineLoop.Wait(0.3f);
 		Assert.Equal(1, Quantos("Treme Tela(Clone)"));
@@ -167,7 +170,7 @@ public class UniversoTest : Jogo
 	[Fact]
 	public void DiscoVoadorLevaANaveESobe()
 	{
-		GameManager gm = Universo(6, "Criar Planetas", "Criar Estrela", "Criar Meteoros");
+		GameManager gm = Universo(6, SoANave);
 		gm.estrelas = 91;
 		EngineLoop.Frame();
 		Transform disco = GameObject.Find("Disco Voador(Clone)").transform;
@@ -189,7 +192,7 @@ public class UniversoTest : Jogo
 	[Fact]
 	public void InvencivelAos51EstrelasPor10Segundos()
 	{
-		GameManager gm = Universo(6, "Criar Planetas", "Criar Estrela", "Criar Meteoros");
+		GameManager gm = Universo(6, SoANave);
 		gm.estrelas = 51;
 		EngineLoop.Wait(1);
 		AudioSource musica = Nave.GetComponent<AudioSource>();
@@ -204,7 +207,7 @@ public class UniversoTest : Jogo
 	[Fact]
 	public void DiscoVoadorCalaAMusicaPor2Segundos()
 	{
-		GameManager gm = Universo(6, "Criar Planetas", "Criar Estrela", "Criar Meteoros");
+		GameManager gm = Universo(6, SoANave);
 		gm.estrelas = 95;
 		EngineLoop.Wait(1);
 		AudioSource musica = Nave.GetComponent<AudioSource>();
@@ -216,7 +219,7 @@ public class UniversoTest : Jogo
 	[Fact]
 	public void AtmosferaPuxaANaveESoltaDepoisDe3Segundos()
 	{
-		Universo(0, "Criar Planetas", "Criar Estrela", "Criar Meteoros");
+		Universo(0, SoANave);
 		Copia(Prefab<CriarPlanetas>(c => c.planeta4), new Vector3(8.5f, 0, 0));
 		EngineLoop.Wait(1);
 		Assert.True(Nave.position.x > 2);
@@ -229,7 +232,7 @@ public class UniversoTest : Jogo
 	[Fact]
 	public void FimDeJogoGuardaOsPlacares()
 	{
-		GameManager gm = Universo(3, "Criar Planetas", "Criar Estrela", "Criar Meteoros");
+		GameManager gm = Universo(3, SoANave);
 		gm.estrelas = 5;
 		gm.vidas = 0;
 		EngineLoop.Frame();
@@ -237,7 +240,7 @@ public class UniversoTest : Jogo
 		Assert.Equal(5, PlayerPrefs.GetInt("High Score"));
 		Assert.Contains("Scene: Menu Principal", Saida);
 
-		gm = Universo(9, "Criar Planetas", "Criar Estrela", "Criar Meteoros");
+		gm = Universo(9, SoANave);
 		gm.estrelas = 2;
 		gm.vidas = 0;
 		EngineLoop.Frame();
@@ -282,13 +285,13 @@ public class UniversoTest : Jogo
 	[Fact]
 	public void TutorialFicaSoParaJogadorNovo()
 	{
-		Universo(0, "Criar Planetas", "Criar Estrela", "Criar Meteoros");
+		Universo(0, SoANave);
 		EngineLoop.Wait(12.9f);
 		Assert.Equal(1, Quantos("Tutorial"));
 		EngineLoop.Wait(0.2f);
 		Assert.Equal(0, Quantos("Tutorial"));
 
-		Universo(5, "Criar Planetas", "Criar Estrela", "Criar Meteoros");
+		Universo(5, SoANave);
 		Assert.Equal(0, Quantos("Tutorial"));
 	}
 }
