@@ -1,7 +1,8 @@
 using UnityEngine;
 
 /// <summary>
-/// Each frame this reloads "Loading" based on the stream progress of the menu and game levels.
+/// Reloads "Loading" until the menu level has streamed, then opens the menu once the game level
+/// has streamed too.
 /// </summary>
 public class Loading : MonoBehaviour {
 
@@ -18,7 +19,7 @@ public class Loading : MonoBehaviour {
         }
         else if ((Application.GetStreamProgressForLevel("Universo") == 1.0f))
         {
-            Application.LoadLevel("Loading");
+            Application.LoadLevel("Menu Principal");
         }
 	}
 }

@@ -27,10 +27,9 @@ public class Passaro : MonoBehaviour
 		if(transform.position.y > player.transform.position.y + 8 )
 		{
 			GameObject copiaBarreira = (GameObject) Instantiate (criaBarreira, this.transform.position, this.transform.rotation);
-			// Invincibility is switched off here, but lines further down set it back to true in
-			// this same frame.
 			gm.invencivel = false;
 			Destroy(gameObject);
+			return;
 		}
 		// Choosing music 3 also keeps TremeTela alive, and it is set again on every frame.
 		gm.musicaEscolhida = 3;

@@ -16,11 +16,17 @@ public class TelasTest : Jogo
 	}
 
 	[Fact]
-	public void LoadingCarregaLoadingDeNovo()
+	public void LoadingEsperaOsNiveisEAbreOMenu()
 	{
 		EngineLoop.LoadScene("Loading");
 		EngineLoop.Wait(0.06f);
-		Assert.Equal(4, Regex.Matches(Saida, "Scene: Loading").Count);
+		Assert.Equal(1, Regex.Matches(Saida, "Scene: Loading").Count);
+		Assert.Equal(1, Regex.Matches(Saida, "Scene: Menu Principal").Count);
+
+		EngineLoop.scenes.Remove("Menu Principal");
+		EngineLoop.LoadScene("Loading");
+		EngineLoop.Wait(0.06f);
+		Assert.Equal(5, Regex.Matches(Saida, "Scene: Loading").Count);
 	}
 
 	[Fact]

@@ -143,8 +143,9 @@ public class UniversoTest : Jogo
 		EngineLoop.Wait(0.3f);
 		Transform passaro = GameObject.Find("Passaro(Clone)").transform;
 		Assert.True(passaro.position.y < Nave.position.y && gm.invencivel && gm.musicaEscolhida == 3);
-		EngineLoop.Wait(0.6f);
+		for (int i = 0; i < 30 && passaro.gameObject; i++) EngineLoop.Frame();
 		Assert.False(passaro.gameObject);
+		Assert.False(gm.invencivel);
 		Transform barreira = GameObject.Find("Barreira(Clone)").transform;
 		Assert.InRange(barreira.position.y - Nave.position.y, 8, 9);
 
