@@ -26,7 +26,7 @@ public class Passaro : MonoBehaviour
 		GameManager gm = player.GetComponent<GameManager>();
 		if(transform.position.y > player.transform.position.y + 8 )
 		{
-			GameObject copiaBarreira = (GameObject) Instantiate (criaBarreira, this.transform.position, this.transform.rotation);
+			Instantiate (criaBarreira, this.transform.position, this.transform.rotation);
 			gm.invencivel = false;
 			Destroy(gameObject);
 			return;

@@ -25,7 +25,7 @@ public class CriarDiscoVoador : MonoBehaviour {
 			// back spawns another.
 			if(contador == 1){
 			
-			GameObject meteorInstance = (GameObject)Instantiate(discoVoador, transform.position, transform.rotation);
+			Instantiate(discoVoador, transform.position, transform.rotation);
 			Debug.Log("disco voador");
 			contador++;
 			

@@ -20,7 +20,7 @@ public class CriarEstrela : MonoBehaviour {
 		this.transform.position = posicaoRandomica;
 		
 	  
-    	GameObject meteorInstance = (GameObject)Instantiate(estrela, this.transform.position, this.transform.rotation);
+    	Instantiate(estrela, this.transform.position, this.transform.rotation);
 		}
 	
 	}
@@ -35,7 +35,7 @@ public class CriarEstrela : MonoBehaviour {
 		if(tempoDecorrido > intervaloDeTempo){
 		
 		this.transform.position = posicaoRandomica;
-		GameObject meteorInstance = (GameObject)Instantiate(estrela, this.transform.position, this.transform.rotation);
+		Instantiate(estrela, this.transform.position, this.transform.rotation);
 		tempoDecorrido = 0;
 		}
 	}

@@ -33,7 +33,7 @@ public class CriarMeteoros : MonoBehaviour {
 		// Nothing spawns during the first 12 seconds.
 		if(tempoDecorrido > intervaloDeTempo && tempoTutorial > 12f){
 		
-		GameObject meteorInstance = (GameObject)Instantiate(meteoro, this.transform.position, this.transform.rotation);
+		Instantiate(meteoro, this.transform.position, this.transform.rotation);
 		tempoDecorrido = 0;
 		
 		   // Each spawn picks the next wait from the star count: 90+ gives 2 or 3 s, 60+ gives 3
@@ -53,7 +53,7 @@ public class CriarMeteoros : MonoBehaviour {
 		// reset, so this happens once per spawner.
 		if(gameManager.estrelas >= 40 && gameManager.estrelas >= 80 && contador < 3){
 		    
-			GameObject meteorInstance = (GameObject)Instantiate(meteoro, this.transform.position, this.transform.rotation);
+			Instantiate(meteoro, this.transform.position, this.transform.rotation);
 		    contador++;
 		
 		

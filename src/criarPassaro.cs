@@ -23,7 +23,7 @@ public GameObject player;
 		    
 			if(contador == 1){
 			
-			GameObject meteorInstance = (GameObject)Instantiate(passaro, transform.position, transform.rotation);
+			Instantiate(passaro, transform.position, transform.rotation);
 			Debug.Log("disco voador");
 			contador++;
 			

@@ -41,33 +41,33 @@ public class CriarPlanetas : MonoBehaviour {
 			
 				switch (escolhaDeEstrela)
 		        {	
-			       case 1 : GameObject planetInstance = (GameObject)Instantiate(planeta1, this.transform.position, this.transform.rotation);
+			       case 1 : Instantiate(planeta1, this.transform.position, this.transform.rotation);
 			           break;
 			        
-			         case 2 : GameObject planetInstance2 = (GameObject)Instantiate(planeta2, this.transform.position, this.transform.rotation);
+			         case 2 : Instantiate(planeta2, this.transform.position, this.transform.rotation);
 			           break;
 					 
-					 case 3 : GameObject planetInstance3 = (GameObject)Instantiate(planeta3, this.transform.position, this.transform.rotation);
+					 case 3 : Instantiate(planeta3, this.transform.position, this.transform.rotation);
 			           break;
 					 
 					 // Case 4 places the asteroid prefab, so the prefab numbers run one behind the
 					 // case numbers from here.
-					 case 4 : GameObject planetInstance4 = (GameObject)Instantiate(asteroid, this.transform.position, this.transform.rotation);
+					 case 4 : Instantiate(asteroid, this.transform.position, this.transform.rotation);
 			           break;
 			       
-			         case 5 : GameObject planetInstance5 = (GameObject)Instantiate(planeta4, this.transform.position, this.transform.rotation);
+			         case 5 : Instantiate(planeta4, this.transform.position, this.transform.rotation);
 			           break; 
 			           
-			         case 6 : GameObject planetInstance6 = (GameObject)Instantiate(planeta5, this.transform.position, this.transform.rotation);
+			         case 6 : Instantiate(planeta5, this.transform.position, this.transform.rotation);
 			           break;
 			           
-			         case 7 : GameObject planetInstance7 = (GameObject)Instantiate(planeta6, this.transform.position, this.transform.rotation);
+			         case 7 : Instantiate(planeta6, this.transform.position, this.transform.rotation);
 			           break;
 			         
-			         case 8 : GameObject planetInstance8 = (GameObject)Instantiate(planeta7, this.transform.position, this.transform.rotation);
+			         case 8 : Instantiate(planeta7, this.transform.position, this.transform.rotation);
 			           break;
 			         
-			         case 9 : GameObject planetInstance9 = (GameObject)Instantiate(planeta8, this.transform.position, this.transform.rotation);
+			         case 9 : Instantiate(planeta8, this.transform.position, this.transform.rotation);
 			           break;
 		        }
 		}

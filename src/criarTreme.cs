@@ -23,7 +23,7 @@ public class CriarTreme : MonoBehaviour {
 		    
 			if(contador == 1){
 			
-			GameObject meteorInstance = (GameObject)Instantiate(treme, transform.position, transform.rotation);
+			Instantiate(treme, transform.position, transform.rotation);
 			Debug.Log("treme");
 			contador++;
 			

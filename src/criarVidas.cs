@@ -26,7 +26,7 @@ public class CriarVidas : MonoBehaviour {
 		this.transform.position = posicaoRandomica;
 		
 		
-		GameObject meteorInstance = (GameObject)Instantiate(vida, this.transform.position, this.transform.rotation);
+		Instantiate(vida, this.transform.position, this.transform.rotation);
 		tempoDecorrido = 0;
 		}
 	}
