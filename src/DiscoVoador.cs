@@ -87,19 +87,17 @@ public class DiscoVoador : MonoBehaviour {
             v.y = Mathf.Clamp(transform.position.y, transform.position.y - 7.9f, transform.position.y + 7.9f);
             transform.position = v;
 
-            Vector3 moveTorque;
-            moveTorque = new Vector3();
-            moveTorque = Vector3.zero;
-            moveTorque.x = Input.acceleration.x;
-            moveTorque.y = Input.acceleration.y;
+            Vector3 movement = Vector3.zero;
+            movement.x = Input.acceleration.x;
+            movement.y = Input.acceleration.y;
 
             // Normalizing only above length 1 keeps gentle tilts proportional and caps strong ones
             // at full speed.
-            if (moveTorque.sqrMagnitude > 1)
-                moveTorque.Normalize();
+            if (movement.sqrMagnitude > 1)
+                movement.Normalize();
 
-            moveTorque *= Time.deltaTime;
-            transform.Translate(moveTorque * acelspeed);
+            movement *= Time.deltaTime;
+            transform.Translate(movement * acelspeed);
 
         }
 

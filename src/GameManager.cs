@@ -411,18 +411,16 @@ public class GameManager : MonoBehaviour {
                 v.y = Mathf.Clamp(transform.position.y, transform.position.y - 7.9f, transform.position.y + 7.9f);
                 transform.position = v;
 
-                Vector3 moveTorque;
-                moveTorque = new Vector3();
-                moveTorque = Vector3.zero;
-                moveTorque.x = Input.acceleration.x;
-                moveTorque.y = Input.acceleration.y;
+                Vector3 movement = Vector3.zero;
+                movement.x = Input.acceleration.x;
+                movement.y = Input.acceleration.y;
 
-                if (moveTorque.sqrMagnitude > 1)
-                    moveTorque.Normalize();
+                if (movement.sqrMagnitude > 1)
+                    movement.Normalize();
 
-                moveTorque *= Time.deltaTime;
+                movement *= Time.deltaTime;
                 // Invincible tilt speed is twice acelspeed, while normal speed is 1.5 times.
-                transform.Translate(moveTorque * acelspeed * 2);
+                transform.Translate(movement * acelspeed * 2);
             }
 
             // This counts only while controls are active. Movement starts once it passes 13.
@@ -439,17 +437,15 @@ public class GameManager : MonoBehaviour {
                 v.y = Mathf.Clamp(transform.position.y, transform.position.y - 7.9f, transform.position.y + 7.9f);
                 transform.position = v;
 
-                Vector3 moveTorque;
-                moveTorque = new Vector3();
-                moveTorque = Vector3.zero;
-                moveTorque.x = Input.acceleration.x;
-                moveTorque.y = Input.acceleration.y;
+                Vector3 movement = Vector3.zero;
+                movement.x = Input.acceleration.x;
+                movement.y = Input.acceleration.y;
 
-                if (moveTorque.sqrMagnitude > 1)
-                    moveTorque.Normalize();
+                if (movement.sqrMagnitude > 1)
+                    movement.Normalize();
 
-                moveTorque *= Time.deltaTime;
-                transform.Translate(moveTorque * acelspeed * 1.5f);
+                movement *= Time.deltaTime;
+                transform.Translate(movement * acelspeed * 1.5f);
             }
         }
 

@@ -32,8 +32,7 @@ public class Barreira : MonoBehaviour {
 		
 		
 		
-		        Vector3 movement = new Vector3();
-        movement = Vector3.zero;
+		        Vector3 movement = Vector3.zero;
  
         //Get the input accelerometer values:
         movement.x = Input.acceleration.x;
