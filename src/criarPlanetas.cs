@@ -1,7 +1,7 @@
 using UnityEngine;
 
 public class CriarPlanetas : MonoBehaviour {
-    private int escolhaDeEstrela;
+    private int escolhaDePlaneta;
 	public GameObject planeta1;
 	public GameObject planeta2;
 	public GameObject planeta3;
@@ -25,7 +25,7 @@ public class CriarPlanetas : MonoBehaviour {
 		   
 		     // Draws 0 to 10. Values 0 and 10 match no case, so those iterations place nothing.
 		     // Each prefab gets about a 1 in 11 chance.
-		     escolhaDeEstrela = Random.Range(0,11);
+		     escolhaDePlaneta = Random.Range(0,11);
 		    // Whole-number coordinates from -55 to 49, since the int overload excludes the
 		    // maximum.
 		    posicaoRandomica.Set(Random.Range(posicaoRandomicaMin, posicaoRandomicaMax), Random.Range(posicaoRandomicaMin, posicaoRandomicaMax), 0f);
@@ -39,7 +39,7 @@ public class CriarPlanetas : MonoBehaviour {
 			 continue;
 			 }
 			
-				switch (escolhaDeEstrela)
+				switch (escolhaDePlaneta)
 		        {	
 			       case 1 : Instantiate(planeta1, this.transform.position, this.transform.rotation);
 			           break;
