@@ -13,11 +13,11 @@ public class Loading : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-        if ((Application.GetStreamProgressForLevel("Menu Principal") != 1.0f))
+        if (Application.GetStreamProgressForLevel("Menu Principal") != 1.0f)
         {
             Application.LoadLevel("Loading");
         }
-        else if ((Application.GetStreamProgressForLevel("Universo") == 1.0f))
+        else if (Application.GetStreamProgressForLevel("Universo") == 1.0f)
         {
             Application.LoadLevel("Menu Principal");
         }

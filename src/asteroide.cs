@@ -76,7 +76,7 @@ public class Asteroide : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 		this.transform.Rotate(0, 0, 7 * Time.deltaTime);
-		this.transform.Translate((randomicoX * Time.deltaTime), randomicoY * Time.deltaTime, 0);
+		this.transform.Translate(randomicoX * Time.deltaTime, randomicoY * Time.deltaTime, 0);
 		if(ativaTempo){
 		
 		tempoExplosao += Time.deltaTime;
